@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace GCalEditor
+{
+    static class Program
+    {
+        [MTAThread]
+        static void Main()
+        {
+            FormMain mainForm = new FormMain();
+            // This runs before Run, so the schedule is already loaded and shown when the window
+            // opens.
+            AppSystem.Init(mainForm); //アプリ情報初期化
+            Application.Run(mainForm);
+        }
+    }
+}
