@@ -33,8 +33,9 @@ namespace GCalEditor.GCalMng
         #endregion
 
         #region field
-        //Google calendar URI
-        public static readonly string CalendarURI = "http://www.google.com/calendar/feeds/default/private/full";
+        //Google calendar URI; GCAL_SERVER (e.g. http://127.0.0.1:8080) points it at another server
+        private static readonly string Server = Environment.GetEnvironmentVariable("GCAL_SERVER");
+        public static readonly string CalendarURI = (Server ?? "http://www.google.com") + "/calendar/feeds/default/private/full";
 
         //Thread
         private ThreadObject _thObj;
@@ -104,6 +105,12 @@ namespace GCalEditor.GCalMng
             if (_calService != null) return true;
             UserInfo ui = UserInfo;
             _calService = new CalendarService("CalendarAppli");
+            if (Server != null)
+            {
+                GDataGAuthRequestFactory factory = (GDataGAuthRequestFactory)_calService.RequestFactory;
+                factory.Handler = Server + "/accounts/ClientLogin";
+                factory.UseSSL = false;
+            }
             if (ui.UserID != null && ui.UserID.Length > 0)
             {
                 _calService.setUserCredentials(ui.UserID, ui.Password);
@@ -264,7 +271,7 @@ namespace GCalEditor.GCalMng
                     cs.EntrySend(
                         _eQuery.Uri,
                         _eEntry,
-                        GDataRequestType.Insert);
+                        GDataRequestType.Insert).Close(); // the open answer would hold the connection
                 }
                 catch (System.Exception e)
                 {
