@@ -70,7 +70,6 @@ namespace GCalEditor
         public void SetViewMode(ScheduleObject so)
         {
             _mode = Mode.View;
-            _schObj = so;
             textTitle.ReadOnly = true;
             textLocation.ReadOnly = true;
             textMemo.ReadOnly = true;

@@ -101,8 +101,8 @@ class Handler(BaseHTTPRequestHandler):
         query = {k: v[0] for k, v in parse_qs(url.query).items()}
         low = moment(query["start-min"]) if "start-min" in query else None
         high = moment(query["start-max"]) if "start-max" in query else None
-        found = [e for e in events.values() if start_of(e) is not None
-                 and (low is None or start_of(e) >= low) and (high is None or start_of(e) < high)]
+        found = [e for e in events.values() if (start := start_of(e)) is not None
+                 and (low is None or start >= low) and (high is None or start < high)]
         first = int(query.get("start-index", 1))
         size = int(query.get("max-results", PAGE_SIZE))
         here = f"http://{self.headers['Host']}{FEED}"

@@ -133,7 +133,7 @@ namespace GCalEditor.Tests
             ScheduleObject so = (ScheduleObject)Reflect.Get<ListView>(form, "scheduleList").Items[0].Tag;
             Assert.Equal(new object[] { "saved", "memo", "place", "me", Day.AddHours(9), Day.AddHours(10), null },
                          new object[] { so.Title, so.Memo, so.Location, so.Author, so.StartDateTime, so.EndDateTime, so.Entry });
-            Assert.Equal(new[] { Day.AddHours(9) }, AppSystem.GCalMng.DateList);
+            Assert.Equal(new[] { Day.AddHours(9) }, form.Calendar.BoldedDates);
             form.Dispose();
         }
 
