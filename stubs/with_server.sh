@@ -1,7 +1,7 @@
 #!/bin/bash
-# Starts the calendar server stand-in (stubs/gcal_server.py) on port $GCAL_PORT (default 8931) with
-# the page size given first, runs the rest of the line with GCAL_SERVER pointing at it, then stops it.
-port=${GCAL_PORT:-8931}
+# Starts the calendar server stand-in (stubs/gcal_server.py) on 127.0.0.1:8931 with the page size
+# given first, runs the rest of the line with GCAL_SERVER pointing at it, then stops the server.
+port=8931
 python3 "$(dirname "$0")/gcal_server.py" "$port" "$1" &
 server=$!
 trap 'kill $server' EXIT
