@@ -92,8 +92,7 @@ namespace GCalEditor
             _autoSave = (autoSave!=null)? (bool)autoSave : true;
 
             object saveCtrlSize = SaveData.GetObject("SaveCtrlSize");
-            // A missing SaveCtrlSize loads as false, even though the field starts as true.
-            _saveCtrlSize = (saveCtrlSize != null) ? (bool)saveCtrlSize : false;
+            _saveCtrlSize = (saveCtrlSize != null) ? (bool)saveCtrlSize : true;
         }
 
         public static void SaveAppData()

@@ -619,8 +619,10 @@ namespace GCalEditor
             if (size < min) size = min;
             if (size > max) size = max;
 
+            Font oldFont  = _calFont;
             _calFont      = new Font(FontFamily.GenericMonospace, (float)size, FontStyle.Regular);
             calendar.Font = _calFont;
+            oldFont.Dispose();
             _calFontSize  = size;
             calendar.Refresh();
         }

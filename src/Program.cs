@@ -5,7 +5,7 @@ namespace GCalEditor
 {
     static class Program
     {
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             FormMain mainForm = new FormMain();

@@ -42,23 +42,23 @@ namespace GCalEditor.Tests
             AppSystem.LoadAppData();
             Assert.Equal("", AppSystem.UserInfo.UserID);
             Assert.True(AppSystem.AutoSave);
-            Assert.False(AppSystem.SaveCtrlSize);
+            Assert.True(AppSystem.SaveCtrlSize);
 
             AppSystem.UserInfo.UserID = "id";
             AppSystem.UserInfo.Password = "pw";
             AppSystem.UserInfo.Author = "author";
             AppSystem.AutoSave = false;
-            AppSystem.SaveCtrlSize = true;
+            AppSystem.SaveCtrlSize = false;
             AppSystem.SaveAppData();
             AppSystem.UserInfo.UserID = AppSystem.UserInfo.Password = AppSystem.UserInfo.Author = "x";
             AppSystem.AutoSave = true;
-            AppSystem.SaveCtrlSize = false;
+            AppSystem.SaveCtrlSize = true;
 
             AppSystem.LoadAppData();
             Assert.Equal(new[] { "id", "pw", "author" },
                          new[] { AppSystem.UserInfo.UserID, AppSystem.UserInfo.Password, AppSystem.UserInfo.Author });
             Assert.False(AppSystem.AutoSave);
-            Assert.True(AppSystem.SaveCtrlSize);
+            Assert.False(AppSystem.SaveCtrlSize);
         }
 
         [Fact]
@@ -66,6 +66,11 @@ namespace GCalEditor.Tests
         {
             CryptoObj crypto = new CryptoObj();
             Assert.Equal("パスワード", crypto.Decrypto(crypto.Encrypto("パスワード")));
+            // A text stored earlier, long enough that its ciphertext holds bytes that are no UTF-16.
+            string text = new string('あ', 500);
+            string stored = crypto.Encrypto(text);
+            crypto.Encrypto("パスワード");
+            Assert.Equal(text, crypto.Decrypto(stored));
         }
 
         [Fact]

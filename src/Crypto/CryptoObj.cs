@@ -49,19 +49,18 @@ namespace GCalEditor.Crypto
             cryptData = msEnc.ToArray();
             msEnc.Close();
 
-            // The returned string is just a view of the ciphertext bytes, and Decrypto ignores it.
-            string retStr = Encoding.Unicode.GetString(cryptData, 0, cryptData.Length);
+            // Base64, so every ciphertext byte survives the trip through the string to Decrypto.
+            string retStr = System.Convert.ToBase64String(cryptData);
 
             return retStr;
         }
         /// <summary>
-        /// Decrypts the ciphertext kept from the last Encrypto call, not the argument. Calling it
-        /// before any Encrypto throws, because cryptData is still null.
+        /// Decrypts the Base64 ciphertext given, as Encrypto of this same instance returned it.
         /// </summary>
         public string Decrypto(string str)
         {
             //バイト型配列に変換
-            byte[] bytes = Encoding.Unicode.GetBytes(str);
+            byte[] bytes = System.Convert.FromBase64String(str);
 
             TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
 
@@ -72,7 +71,7 @@ namespace GCalEditor.Crypto
                 msDec, des.CreateDecryptor(DesKey, DesIV), CryptoStreamMode.Write);
 
             //暗号化したデータを送る
-            decStream.Write(cryptData, 0, cryptData.Length);
+            decStream.Write(bytes, 0, bytes.Length);
             decStream.Close();
 
             //復号化したデータを取得

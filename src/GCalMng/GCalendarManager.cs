@@ -368,10 +368,16 @@ namespace GCalEditor.GCalMng
             //書き込むファイルを開く
             System.IO.FileStream fs = new System.IO.FileStream(filePath,
                 System.IO.FileMode.Create);
-            //シリアル化し、XMLファイルに保存する
-            serializer.Serialize(fs, _schObjList);
-            //ファイルを閉じる
-            fs.Close();
+            try
+            {
+                //シリアル化し、XMLファイルに保存する
+                serializer.Serialize(fs, _schObjList);
+            }
+            finally
+            {
+                //ファイルを閉じる
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -390,13 +396,19 @@ namespace GCalEditor.GCalMng
             //読み込むファイルを開く
             System.IO.FileStream fs = new System.IO.FileStream(filePath,
                 System.IO.FileMode.Open);
-            //XMLファイルから読み込み、逆シリアル化する
-            _schObjList = (List<ScheduleObject>)serializer.Deserialize(fs);
-            // Date list is rebuilt from the loaded objects, replacing dates from any earlier
-            // fetch.
-            CollectDate();
-            //ファイルを閉じる
-            fs.Close();
+            try
+            {
+                //XMLファイルから読み込み、逆シリアル化する
+                _schObjList = (List<ScheduleObject>)serializer.Deserialize(fs);
+                // Date list is rebuilt from the loaded objects, replacing dates from any earlier
+                // fetch.
+                CollectDate();
+            }
+            finally
+            {
+                //ファイルを閉じる
+                fs.Close();
+            }
         }
         #endregion
     }
