@@ -20,13 +20,13 @@ namespace GCalEditor
 
         private bool                        _connectivity = false;
         private DateTime                    _startDate;
-	    	private DateTime                    _endDate;
-    	    private FormSchedule.Mode           _fsMode = FormSchedule.Mode.Create;
+        private DateTime                    _endDate;
+        private FormSchedule.Mode           _fsMode = FormSchedule.Mode.Create;
         private Google.GData.Calendar.EventQuery _eQuery = null;
         private Google.GData.Calendar.EventEntry _eEntry = null;
         private bool                        _isUpdateCalendar;
         private int                         _calFontSize;
-	    	private Font                        _calFont = new Font(FontFamily.GenericMonospace, (float)11, FontStyle.Regular);
+        private Font                        _calFont = new Font(FontFamily.GenericMonospace, (float)11, FontStyle.Regular);
 
         public MonthCalendar Calendar { get { return calendar; } }
 
@@ -120,12 +120,12 @@ namespace GCalEditor
         /// <summary>
         /// GCalアクセス時の前処理
         /// </summary>
-		private void GCAccessPreprocess()
+        private void GCAccessPreprocess()
         {
-	          	GCAccessPreprocess( true );
-		}
-		
-		private void GCAccessPreprocess( bool updateCal )
+            GCAccessPreprocess( true );
+        }
+
+        private void GCAccessPreprocess( bool updateCal )
         {
             // Sync, the context menus and user settings stay disabled until GCAccessEndprocess
             // runs. This keeps a second access from starting while one is in progress. The timer
@@ -150,12 +150,12 @@ namespace GCalEditor
             // through to the normal end processing below.
             if (_isUpdateCalendar == true)
             {
-            	    // This call must clear the flag before UpdateSchedules starts. Otherwise every
-            	    // completion would trigger another reload and the UI would never be
-            	    // re-enabled.
-            	    GCAccessPreprocess( false );
+                // This call must clear the flag before UpdateSchedules starts. Otherwise every
+                // completion would trigger another reload and the UI would never be
+                // re-enabled.
+                GCAccessPreprocess( false );
                 AppSystem.GCalMng.UpdateSchedules();
-				    return;
+                return;
             }
 
             timerGCalAccess.Enabled = false;
@@ -298,10 +298,10 @@ namespace GCalEditor
         /// </summary>
         private void buttonUpdate_Click(object sender, EventArgs e)
         {
-        	  	// UpdateSchedules returning false means no access is running for the timer to wait
-        	  	// on. The end processing is therefore called directly so the controls are
-        	  	// re-enabled.
-        	  	GCAccessPreprocess( false );
+            // UpdateSchedules returning false means no access is running for the timer to wait
+            // on. The end processing is therefore called directly so the controls are
+            // re-enabled.
+            GCAccessPreprocess( false );
             if (false == AppSystem.GCalMng.UpdateSchedules())
             {
                 GCAccessEndprocess();
@@ -632,14 +632,14 @@ namespace GCalEditor
         /// </summary>
         private void menuItemWriteToTodo_Click(object sender, EventArgs e)
         {
-        	ExportToTodo();
-          MessageBox.Show( "エクスポート完了", "通知");
+            ExportToTodo();
+            MessageBox.Show( "エクスポート完了", "通知");
         }
 
         private void menuItemExportCM_Click(object sender, EventArgs e)
         {
-        	ExportToTodo();
-          MessageBox.Show( "エクスポート完了", "通知");
+            ExportToTodo();
+            MessageBox.Show( "エクスポート完了", "通知");
         }
 
         private void menuItemExportLV_Click(object sender, EventArgs e)
