@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using Microsoft.WindowsMobile.PocketOutlook;
-using eid = GCalEditor.GCalMng;
+using GCalEditor.GCalMng;
 
 namespace GCalEditor
 {
@@ -207,8 +207,8 @@ namespace GCalEditor
             // which the view, modify, delete and export handlers read back.
             scheduleList.Items.Clear();
 
-            List<eid.ScheduleObject> list = AppSystem.GCalMng.ScheduleObjectList;
-            foreach (eid.ScheduleObject so in list)
+            List<ScheduleObject> list = AppSystem.GCalMng.ScheduleObjectList;
+            foreach (ScheduleObject so in list)
             {
                 Google.GData.Calendar.EventEntry entry = so.Entry;
 
@@ -265,8 +265,8 @@ namespace GCalEditor
             // Unlike UpdateScheduleLV, this version ignores server entries and filters every
             // object by its own StartDateTime.
             scheduleList.Items.Clear();
-            List<eid.ScheduleObject> list = AppSystem.GCalMng.ScheduleObjectList;
-            foreach (eid.ScheduleObject so in list)
+            List<ScheduleObject> list = AppSystem.GCalMng.ScheduleObjectList;
+            foreach (ScheduleObject so in list)
             {
                 if ((so.StartDateTime >= _startDate) && (so.StartDateTime < _endDate))
                 {
@@ -367,7 +367,7 @@ namespace GCalEditor
             foreach (int index in scheduleList.SelectedIndices)
             {
                 ListViewItem item = scheduleList.Items[index];
-                eid.ScheduleObject so = item.Tag as eid.ScheduleObject;
+                ScheduleObject so = item.Tag as ScheduleObject;
                 _eEntry = (so != null ? so.Entry : null);
                 break;
             }
@@ -399,7 +399,7 @@ namespace GCalEditor
                 if (index >= 0)
                 {
                     ListViewItem      item   = scheduleList.Items[ index ];
-                    eid.ScheduleObject so     = item.Tag as eid.ScheduleObject;
+                    ScheduleObject    so     = item.Tag as ScheduleObject;
                     Google.GData.Calendar.EventEntry entry  = (so != null ? so.Entry : null);
                     if (entry != null)
                     {
@@ -465,7 +465,7 @@ namespace GCalEditor
                 if (index >= 0)
                 {
                     ListViewItem      item = scheduleList.Items[ index ];
-                    eid.ScheduleObject so   = item.Tag as eid.ScheduleObject;
+                    ScheduleObject    so   = item.Tag as ScheduleObject;
                     if( so != null )
                     {
                         FormSchedule form = new FormSchedule();
@@ -646,7 +646,7 @@ namespace GCalEditor
         {
             if( 0 < scheduleList.SelectedIndices.Count )
             {
-                eid.ScheduleObject so = scheduleList.Items[ scheduleList.SelectedIndices[ 0 ] ].Tag as eid.ScheduleObject;
+                ScheduleObject so = scheduleList.Items[ scheduleList.SelectedIndices[ 0 ] ].Tag as ScheduleObject;
                 if( null != so )
                 {
                     // One OutlookSession is opened per export and disposed afterwards. The bulk
@@ -665,7 +665,7 @@ namespace GCalEditor
             }
         }
 
-        private void ExportToTodo( OutlookSession session, eid.ScheduleObject obj)
+        private void ExportToTodo( OutlookSession session, ScheduleObject obj)
         {
             Appointment apo = new Appointment();
 
@@ -696,10 +696,10 @@ namespace GCalEditor
 
         private void ExportToTodo()
         {
-            List<eid.ScheduleObject> list = AppSystem.GCalMng.ScheduleObjectList;
+            List<ScheduleObject> list = AppSystem.GCalMng.ScheduleObjectList;
             using( OutlookSession session = new OutlookSession() )
             {
-                foreach (eid.ScheduleObject so in list)
+                foreach (ScheduleObject so in list)
                 {
                     // The bulk export uses the same start-in-range rule as the list, so it exports
                     // what the list would show for local-style start times.
