@@ -26,7 +26,7 @@ namespace GCalEditor
         private Google.GData.Calendar.EventEntry _eEntry = null;
         private bool                        _isUpdateCalendar;
         private int                         _calFontSize;
-        private Font                        _calFont = new Font(FontFamily.GenericMonospace, (float)11, FontStyle.Regular);
+        private Font                        _calFont = new Font(FontFamily.GenericMonospace, 11, FontStyle.Regular);
 
         public MonthCalendar Calendar { get { return calendar; } }
 
@@ -609,18 +609,15 @@ namespace GCalEditor
 
         private void UpdateCalendarSize()
         {
-            int max = CAL_FONTSIZE_MAX;
-            int min = CAL_FONTSIZE_MIN;
-
             int size = _calFontSize;
             // The size is clamped to 6..24 and written back to _calFontSize. For example, pressing
             // the up button at 24 gives 25, which is stored as 24 again, so further presses have
             // no effect.
-            if (size < min) size = min;
-            if (size > max) size = max;
+            if (size < CAL_FONTSIZE_MIN) size = CAL_FONTSIZE_MIN;
+            if (size > CAL_FONTSIZE_MAX) size = CAL_FONTSIZE_MAX;
 
             Font oldFont  = _calFont;
-            _calFont      = new Font(FontFamily.GenericMonospace, (float)size, FontStyle.Regular);
+            _calFont      = new Font(FontFamily.GenericMonospace, size, FontStyle.Regular);
             calendar.Font = _calFont;
             oldFont.Dispose();
             _calFontSize  = size;

@@ -50,9 +50,7 @@ namespace GCalEditor.Crypto
             msEnc.Close();
 
             // Base64, so every ciphertext byte survives the trip through the string to Decrypto.
-            string retStr = System.Convert.ToBase64String(cryptData);
-
-            return retStr;
+            return System.Convert.ToBase64String(cryptData);
         }
         /// <summary>
         /// Decrypts the Base64 ciphertext given, as Encrypto of this same instance returned it.
@@ -78,9 +76,7 @@ namespace GCalEditor.Crypto
             byte[] dec = msDec.ToArray();
             msDec.Close();
 
-            string retStr = Encoding.Unicode.GetString(dec, 0, dec.Length); 
-
-            return retStr;
+            return Encoding.Unicode.GetString(dec, 0, dec.Length);
         }
     }
 }

@@ -140,15 +140,10 @@ namespace GCalEditor.GCalMng
             EventQuery query = new EventQuery(CalendarURI);
             // The window starts 60 days back and ends 2 months ahead, both counted from the
             // current time.
-            int start = -60;
-            int end = 2;
-            query.StartTime = DateTime.Now.AddDays(start);
-            query.EndTime = DateTime.Now.AddMonths(end);
+            query.StartTime = DateTime.Now.AddDays(-60);
+            query.EndTime = DateTime.Now.AddMonths(2);
 
             EventFeed calFeed;
-            // Unlike CreateCalendarService, this reads AppSystem.UserInfo instead of the UserInfo
-            // property.
-            UserInfo ui = AppSystem.UserInfo;
             try
             {
                 calFeed = _calService.Query(query);
@@ -162,7 +157,7 @@ namespace GCalEditor.GCalMng
 
                         if (entry.Authors.Count > 0)
                         {
-                            schObj.Author = (entry.Authors[0]).Name;
+                            schObj.Author = entry.Authors[0].Name;
                         }
 
                         schObj.Title = entry.Title.Text;
