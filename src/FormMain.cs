@@ -718,17 +718,17 @@ namespace GCalEditor
                 // connection.
                 IPAddress ip = ipEntry.AddressList[ 0 ];
 
-                bool flag = !IPAddress.IsLoopback( ip );
+                bool connectivity = !IPAddress.IsLoopback( ip );
 
                 // Disconnect is called only on the transition to offline, not on every tick while
-                // offline. Going back online only updates the flag.
-                if (flag != _connectivity)
+                // offline. Going back online only updates _connectivity.
+                if (connectivity != _connectivity)
                 {
-                    if (false == flag)
+                    if (false == connectivity)
                     {
                         AppSystem.GCalMng.Disconnect();
                     }
-                    _connectivity = flag;
+                    _connectivity = connectivity;
                 }
             }
             catch (Exception)
