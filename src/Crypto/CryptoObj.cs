@@ -12,7 +12,6 @@ namespace GCalEditor.Crypto
     {
         private byte[] DesKey;   //暗号化に使用する共通鍵
         private byte[] DesIV;    //暗号化に使用する初期化ベクタ
-        private byte[] cryptData;     //暗号化したデータを格納
 
         /// <summary>
         /// The key and IV come from a new provider, so they differ on every construction and are
@@ -46,7 +45,7 @@ namespace GCalEditor.Crypto
             encStream.Close();   //ストリームを閉じる
 
             //暗号化したデータを取得
-            cryptData = msEnc.ToArray();
+            byte[] cryptData = msEnc.ToArray();
             msEnc.Close();
 
             // Base64, so every ciphertext byte survives the trip through the string to Decrypto.
